@@ -203,10 +203,7 @@ namespace GLCD
 			int x2 = 0;
 			foreach (byte c in Encoding.Default.GetBytes(text))
 			{
-				byte chr;
-				chr = c;
-
-                chr = currentFont.mapping_table[chr];
+				byte chr = currentFont.mapping_table[c];
 
 				int char_width = currentFont.glyphWidth;
 				if (char_width == 0)
@@ -214,7 +211,7 @@ namespace GLCD
 				
 				int char_offset = currentFont.offset_table[chr];
 				
-				byte char_height = (byte)currentFont.glyphHeight;
+				byte char_height = currentFont.glyphHeight;
 				
 				for (int r = 0; r < char_height * ((char_width-1)/8+1); r += ((char_width-1)/8+1))
 				{
